@@ -1,0 +1,10 @@
+namespace IxveDex.CommonControls
+{
+    /// <summary>
+    /// Has no members; referencing this type only loads the assembly.
+    /// </summary>
+    public class CommonControlsHack
+    {
+
+    }
+}
