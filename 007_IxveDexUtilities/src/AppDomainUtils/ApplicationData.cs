@@ -857,7 +857,7 @@ namespace IxveDex.Utilities.AppDomainUtils
 
         public static void RemoveLibraryPath(UIControlledApplication application, string displayName, string libraryPath)
         {
-            
+            RemoveFromLibraryPath(application, displayName);
         }
 
         /// <summary>
