@@ -14,9 +14,10 @@ namespace IxveDex.Geometry
                 // Calculate hash code based off the endpoints of the line
                 var ep0 = CurveUtils.GetEndPoint(obj, 0);
                 var ep1 = CurveUtils.GetEndPoint(obj, 1);
-                // Hash depends on endpoint order and text form; lines equal under AreLinesEqual
-                // but reversed or differently formatted may hash apart.
-                return (ep0.ToString() + ep1.ToString()).GetHashCode();
+                // The end points' hashes are combined without regard to order, so a line and its
+                // reverse hash alike; lines equal within tolerance but differing in text form may
+                // still hash apart.
+                return ep0.ToString().GetHashCode() ^ ep1.ToString().GetHashCode();
             }
             catch { }
             // Falls back to reference hash when endpoints cannot be read.

@@ -1,0 +1,10 @@
+namespace IxveDex.Wpf.Common
+{
+    /// <summary>
+    /// Has no members; PreloadHack only constructs it.
+    /// </summary>
+    public class Hack
+    {
+
+    }
+}
