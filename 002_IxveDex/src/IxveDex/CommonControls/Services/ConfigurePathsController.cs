@@ -8,6 +8,7 @@ using System.IO;
 using IxveDex.CommonControls.Services.ItemBrowser;
 using IxveDex.CommonControls.UI.RepositoriesUI.RepositoryPath.View;
 using IxveDex.CommonControls.UI.RepositoriesUI.RepositoryPath.Model;
+using AppDomainUtils = IxveDex.Utilities.AppDomainUtils;
 
 namespace IxveDex.CommonControls.Services
 {

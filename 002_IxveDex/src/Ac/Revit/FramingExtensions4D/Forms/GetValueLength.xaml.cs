@@ -1,12 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
-using IxveDex.ElementUtils.Factories;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
 using IxveDex.CommonControls.HelperClasses;
 using IxveDex.CommonControls.Resources;
-using IxveDex.ElementUtils.Helpers;
-using IxveDex.ElementUtils.Helpers.RevitSoftwareVersion;
 
 namespace Ac.Revit.FramingExtensions4D.Forms
 {

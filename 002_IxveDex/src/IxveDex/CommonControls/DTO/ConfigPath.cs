@@ -1,0 +1,10 @@
+namespace IxveDex.CommonControls.DTO
+{
+    public class ConfigPath
+    {
+        /// <summary>
+        /// The folder.
+        /// </summary>
+        public string PathText { get; set; }
+    }
+}
