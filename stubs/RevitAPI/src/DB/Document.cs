@@ -1,5 +1,6 @@
 // Stand-in for Revit's API (Revit is not on these machines): only the members that IxveDex calls.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
@@ -14,6 +15,14 @@ namespace Autodesk.Revit.DB
         {
             Elements.Add(element);
             return new ElementId(Elements.Count);
+        }
+
+        /// <summary>
+        /// Null for an id that no element of this document has.
+        /// </summary>
+        public Element GetElement(ElementId id)
+        {
+            return Elements.FirstOrDefault(element => element.Id.Equals(id));
         }
     }
 }

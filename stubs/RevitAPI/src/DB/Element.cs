@@ -22,5 +22,10 @@ namespace Autodesk.Revit.DB
         public string Name { get; set; }
 
         public Document Document { get; }
+
+        /// <summary>
+        /// The id of the group that the element belongs to; -1, which no element has, for none.
+        /// </summary>
+        public ElementId GroupId { get; set; } = new ElementId(-1);
     }
 }
