@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using IxveDex.CommonControls.DTO;
 using IxveDex.CommonControls.Services;
 using IxveDex.CommonControls.UI.RepositoriesUI.RepositoryPath.Model;
 using IxveDex.Utilities.AppDomainUtils;
