@@ -9,19 +9,9 @@ namespace IxveDex.Geometry
 
         public int GetHashCode(Line obj)
         {
-            try
-            {
-                // Calculate hash code based off the endpoints of the line
-                var ep0 = CurveUtils.GetEndPoint(obj, 0);
-                var ep1 = CurveUtils.GetEndPoint(obj, 1);
-                // The end points' hashes are combined without regard to order, so a line and its
-                // reverse hash alike; lines equal within tolerance but differing in text form may
-                // still hash apart.
-                return ep0.ToString().GetHashCode() ^ ep1.ToString().GetHashCode();
-            }
-            catch { }
-            // Falls back to reference hash when endpoints cannot be read.
-            return obj.GetHashCode();
+            // Equals allows a tolerance, so lines that are equal may differ in any digit of their
+            // end points: all lines share one hash, and Equals tells them apart.
+            return 0;
         }
     }
 }

@@ -39,10 +39,11 @@ namespace IxveDex.Tests
                 line,
                 Line.CreateBound(new XYZ(1, 2, 3), new XYZ(0, 0, 0)),
                 Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1 + 1e-12, 2, 3)),
+                Line.CreateBound(new XYZ(1 + 6e-10, 2, 3), new XYZ(0, 0, 0)),
                 Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 2, 4)),
             };
 
-            Assert.Equal(new[] { line, lines[3] }, lines.Distinct(new LineComparer()));
+            Assert.Equal(new[] { line, lines[4] }, lines.Distinct(new LineComparer()));
         }
 
         [Fact]

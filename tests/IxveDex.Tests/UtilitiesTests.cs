@@ -48,6 +48,17 @@ namespace IxveDex.Tests
         }
 
         [Fact]
+        public void RenameFileMovesAFileAndKeepsTheTargetWhenThereIsNoSource()
+        {
+            File.WriteAllText(GetFilePath("old.txt"), "old");
+            RenameFile("old.txt", "new.txt");
+            Assert.False(File.Exists(GetFilePath("old.txt")));
+
+            RenameFile("old.txt", "new.txt");
+            Assert.Equal("old", File.ReadAllText(GetFilePath("new.txt")));
+        }
+
+        [Fact]
         public void InitAppDomainStoresTheSettings()
         {
             ConfigAppDomain.SetActiveFunction("old");

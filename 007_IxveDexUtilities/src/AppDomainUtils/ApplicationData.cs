@@ -740,13 +740,18 @@ namespace IxveDex.Utilities.AppDomainUtils
 
                 if (File.Exists(fullPath))
                 {
-                    return Serializer.DeserializeXml(oSerializationClass, fullPath, false, false);
+                    return Serializer.DeserializeXml(oSerializationClass, fullPath, !catchExceptions, false);
                 }
 
                 return null;
             }
             catch (Exception)
             {
+                if (!catchExceptions)
+                {
+                    throw;
+                }
+
                 return null;
             }
         }
@@ -772,9 +777,9 @@ namespace IxveDex.Utilities.AppDomainUtils
             {
                 string oldName = GetFileName(pathOld, false);
              
-                string newName = GetFileName(pathNew, true);
+                string newName = GetFileName(pathNew, false);
 
-                File.Copy(oldName, newName);
+                File.Copy(oldName, newName, true);
                 File.Delete(oldName);
             }
             catch (Exception)
@@ -1161,7 +1166,7 @@ namespace IxveDex.Utilities.AppDomainUtils
             try
             {
                 string helpUrl = GetHelpUrl();
-                if (helpUrl != null)
+                if (!string.IsNullOrEmpty(helpUrl))
                 {
                     Ac.Gui.Controls.HttpLinkLauncher.OpenLink(helpUrl);
                 }
