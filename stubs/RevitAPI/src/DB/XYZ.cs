@@ -1,6 +1,5 @@
 // Stand-in for Revit's API (Revit is not on these machines): only the members that IxveDex calls.
 using System;
-using System.Globalization;
 
 namespace Autodesk.Revit.DB
 {
@@ -46,11 +45,6 @@ namespace Autodesk.Revit.DB
             return Math.Abs(X - other.X) <= Tolerance
                 && Math.Abs(Y - other.Y) <= Tolerance
                 && Math.Abs(Z - other.Z) <= Tolerance;
-        }
-
-        public override string ToString()
-        {
-            return string.Format(CultureInfo.InvariantCulture, "({0:F9}, {1:F9}, {2:F9})", X, Y, Z);
         }
     }
 }
