@@ -91,8 +91,7 @@ namespace IxveDex.Utilities.AppDomainUtils
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string product = Resources.ApplicationData_ProductE89;
             product = ConfigAppDomain.GetValue("ApplicationData_ProductE89", product);
-            string appdata = toolName;
-            string tools4revit = Path.Combine(product, appdata);
+            string tools4revit = Path.Combine(product, toolName);
             string tools4revitProduct = Path.Combine(folder, tools4revit);
 
             if (createIfNotExist
@@ -198,8 +197,7 @@ namespace IxveDex.Utilities.AppDomainUtils
 
                                 string fileNameOnly = str + count.ToString() + Path.GetExtension(FileName);
 
-                                string combined = Path.Combine(tools4revitFolder, fileNameOnly);
-                                completeFileName = combined;
+                                completeFileName = Path.Combine(tools4revitFolder, fileNameOnly);
                                 count++;
                             }
                             while (File.Exists(completeFileName));
@@ -216,8 +214,7 @@ namespace IxveDex.Utilities.AppDomainUtils
 
                             string fileNameOnly = str + count2.ToString() + Path.GetExtension(FileName);
 
-                            string combined = Path.Combine(tools4revitFolder, fileNameOnly);
-                            completeFileName = combined;
+                            completeFileName = Path.Combine(tools4revitFolder, fileNameOnly);
                             count2++;
                         }
                         while (File.Exists(completeFileName));
@@ -275,8 +272,7 @@ namespace IxveDex.Utilities.AppDomainUtils
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
 
-            string desktop = Folder;
-            if (!Directory.Exists(desktop))
+            if (!Directory.Exists(Folder))
             {
                 if (!string.IsNullOrEmpty(Folder))
                 {
@@ -295,7 +291,7 @@ namespace IxveDex.Utilities.AppDomainUtils
                 }
             }
 
-            string completeFileName = desktop + "\\" + FileName;
+            string completeFileName = Folder + "\\" + FileName;
 
             if (File.Exists(completeFileName))
             {
@@ -322,8 +318,7 @@ namespace IxveDex.Utilities.AppDomainUtils
 
                                 string fileNameOnly = str + count.ToString() + Path.GetExtension(FileName);
 
-                                string combined = Path.Combine(desktop, fileNameOnly);
-                                completeFileName = combined;
+                                completeFileName = Path.Combine(Folder, fileNameOnly);
                                 count++;
                             }
                             while (File.Exists(completeFileName));
@@ -340,8 +335,7 @@ namespace IxveDex.Utilities.AppDomainUtils
 
                             string fileNameOnly = str + count2.ToString() + Path.GetExtension(FileName);
 
-                            string combined = Path.Combine(desktop, fileNameOnly);
-                            completeFileName = combined;
+                            completeFileName = Path.Combine(Folder, fileNameOnly);
                             count2++;
                         }
                         while (File.Exists(completeFileName));
@@ -372,8 +366,8 @@ namespace IxveDex.Utilities.AppDomainUtils
         /// <returns></returns>
         public static string GetFolderNameInFolder(string FolderName, string Folder, FileExistsAction fileExistsAction)
         {
-            string desktop = Path.Combine(Folder, FolderName);
-            if (!Directory.Exists(desktop))
+            string folderPath = Path.Combine(Folder, FolderName);
+            if (!Directory.Exists(folderPath))
             {
                 string[] folders = FolderName.Split(@"\".ToCharArray());
                 string folderNew = Folder;
@@ -387,7 +381,7 @@ namespace IxveDex.Utilities.AppDomainUtils
                 }
             }
 
-            return desktop;
+            return folderPath;
         }
 
         /// <summary>
@@ -444,8 +438,7 @@ namespace IxveDex.Utilities.AppDomainUtils
 
                                 string fileNameOnly = str + count.ToString() + Path.GetExtension(FileName);
 
-                                string combined = Path.Combine(tools4revitFolder, fileNameOnly);
-                                completeFileName = combined;
+                                completeFileName = Path.Combine(tools4revitFolder, fileNameOnly);
                                 count++;
                             }
                             while (File.Exists(completeFileName));
@@ -462,8 +455,7 @@ namespace IxveDex.Utilities.AppDomainUtils
 
                             string fileNameOnly = str + count2.ToString() + Path.GetExtension(FileName);
 
-                            string combined = Path.Combine(tools4revitFolder, fileNameOnly);
-                            completeFileName = combined;
+                            completeFileName = Path.Combine(tools4revitFolder, fileNameOnly);
                             count2++;
                         }
                         while (File.Exists(completeFileName));
@@ -600,8 +592,7 @@ namespace IxveDex.Utilities.AppDomainUtils
                             {
                                 string str = Path.GetFileNameWithoutExtension(FileName);
                                 string fileNameOnly = str + count.ToString() + Path.GetExtension(FileName);
-                                string combined = Path.Combine(folder, fileNameOnly);
-                                fullPath = combined;
+                                fullPath = Path.Combine(folder, fileNameOnly);
                                 count++;
                             }
                             while (File.Exists(fullPath));
@@ -616,8 +607,7 @@ namespace IxveDex.Utilities.AppDomainUtils
                         {
                             string str = Path.GetFileNameWithoutExtension(FileName);
                             string fileNameOnly = str + count2.ToString() + Path.GetExtension(FileName);
-                            string combined = Path.Combine(folder, fileNameOnly);
-                            fullPath = combined;
+                            fullPath = Path.Combine(folder, fileNameOnly);
                             count2++;
                         }
                         while (File.Exists(fullPath));
@@ -876,7 +866,7 @@ namespace IxveDex.Utilities.AppDomainUtils
             try
             {
                 IDictionary<string, string> libraryPaths = application.ControlledApplication.GetLibraryPaths();
-                string tmp = "T4B " + displayName;
+                string prefixedName = "T4B " + displayName;
                 bool found = false;
 
                 if (libraryPaths.ContainsKey(displayName))
@@ -885,16 +875,16 @@ namespace IxveDex.Utilities.AppDomainUtils
                     found = true;
                 }
 
-                if (libraryPaths.ContainsKey(tmp))
+                if (libraryPaths.ContainsKey(prefixedName))
                 {
-                    libraryPaths.Remove(tmp);
+                    libraryPaths.Remove(prefixedName);
                     found = true;
                 }
 
-                tmp = "T4R " + displayName;
-                if (libraryPaths.ContainsKey(tmp))
+                prefixedName = "T4R " + displayName;
+                if (libraryPaths.ContainsKey(prefixedName))
                 {
-                    libraryPaths.Remove(tmp);
+                    libraryPaths.Remove(prefixedName);
                     found = true;
                 }
 
@@ -919,7 +909,7 @@ namespace IxveDex.Utilities.AppDomainUtils
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
             
-            return GetValue("PelreLiaRevitBidExtentionsE89.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE89.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -939,7 +929,7 @@ namespace IxveDex.Utilities.AppDomainUtils
         public static string GetComponentLibaryPath()
         {
            
-            return GetValue("PelreLiaRevitBidExtentionsE89.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE89.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -959,7 +949,7 @@ namespace IxveDex.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("IxveDex.Domain.LibraryPath", "").ToString();
+                return GetValue("IxveDex.Domain.LibraryPath", "");
             }
             catch
             {
@@ -972,7 +962,7 @@ namespace IxveDex.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -995,7 +985,7 @@ namespace IxveDex.Utilities.AppDomainUtils
             }  
         }
 
-        public static string GetValue(string code, string defaulValue)
+        public static string GetValue(string code, string defaultValue)
         {
             try
             {
@@ -1007,14 +997,14 @@ namespace IxveDex.Utilities.AppDomainUtils
                 }
                 else
                 {
-                    return defaulValue;
+                    return defaultValue;
                 }
             }
             catch
             {
             }
 
-            return defaulValue;
+            return defaultValue;
         }
 
         public static bool IsSmartDocumentation()
@@ -1116,7 +1106,7 @@ namespace IxveDex.Utilities.AppDomainUtils
         /// <returns></returns>
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE89.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE89.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -1126,7 +1116,7 @@ namespace IxveDex.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE89.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE89.ActiveFunction", "");
         }
 
         /// <summary>
@@ -1135,7 +1125,7 @@ namespace IxveDex.Utilities.AppDomainUtils
         /// <returns></returns>
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE89.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE89.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -1145,7 +1135,7 @@ namespace IxveDex.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE89.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE89.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -1155,7 +1145,7 @@ namespace IxveDex.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE89.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE89.ProgramDataForlder", "");
         }
         
         /// <summary>
