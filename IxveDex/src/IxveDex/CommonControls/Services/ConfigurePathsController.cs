@@ -39,9 +39,7 @@ namespace IxveDex.CommonControls.Services
 
         public static ConfigurePathsController Create()
         {
-            var c = new ConfigurePathsController();
-
-            return c;
+            return new ConfigurePathsController();
         }
 
         public ConfigurePathsController SetInitialPersonalPath(string initialPersonalPath)
@@ -134,14 +132,14 @@ namespace IxveDex.CommonControls.Services
 
             var isValid = InputOutputUtilities.IsValidPath(config.GetPath(), false);
 
-            if ((!isValid))
+            if (!isValid)
             {
-                var downloadForm = new ConfigurePathsShower();
+                var configurePathsForm = new ConfigurePathsShower();
 
-                downloadForm.SetRepository(repo)
+                configurePathsForm.SetRepository(repo)
                     .SetItemBrowser(itemBrowser);
 
-                downloadForm.ShowDialog();                
+                configurePathsForm.ShowDialog();                
             }
         }
 
@@ -186,11 +184,11 @@ namespace IxveDex.CommonControls.Services
         {
             var dirPath = Path.GetDirectoryName(fullPath);
 
-            var newForm = TryToDeserializeKnownNameFiles(dirPath);
+            var knownNameSettings = TryToDeserializeKnownNameFiles(dirPath);
 
-            if (newForm != null)
+            if (knownNameSettings != null)
             {
-                return newForm;
+                return knownNameSettings;
             }
             
             var fileName = Path.GetFileName(fullPath);
@@ -203,11 +201,11 @@ namespace IxveDex.CommonControls.Services
                     _configurePathsFileNameVersionPrefix,
                     prefix));
 
-                var form = DeserializeLegacyFileAndConvert(oldFullPath);
+                var legacySettings = DeserializeLegacyFileAndConvert(oldFullPath);
 
-                if (form != null)
+                if (legacySettings != null)
                 {
-                    return form;
+                    return legacySettings;
                 }
             }
 
@@ -265,7 +263,7 @@ namespace IxveDex.CommonControls.Services
 
             if (previousSettings != null)
             {
-                return previousSettings?.ConvertToNewStructure();
+                return previousSettings.ConvertToNewStructure();
             }
 
             return null;
@@ -287,8 +285,7 @@ namespace IxveDex.CommonControls.Services
                 return Path.Combine(this._directoryPath, this._fileName);
             }
 
-            var fullPath = AppDomainUtils.ApplicationData.GetFileName(this._fileName, false);
-            return fullPath;
+            return AppDomainUtils.ApplicationData.GetFileName(this._fileName, false);
         }
 
         /// <summary>
