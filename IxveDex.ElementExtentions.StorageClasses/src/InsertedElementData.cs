@@ -33,7 +33,6 @@ namespace IxveDex.ElementExtentions.StorageClasses
                 Items = new List<InsertedElementDataItem>();
             }
             Items.Add(item);
-            return;
         }
         public void Delete(Element Inserted)
         {
@@ -52,7 +51,6 @@ namespace IxveDex.ElementExtentions.StorageClasses
                     return;
                 }
             }
-            return;
         }
     }
 }
